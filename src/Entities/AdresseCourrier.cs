@@ -1,5 +1,4 @@
 using System;
-using GallaTor.Core.Extensions;
 using GallaTor.Domain.Entities;
 using Lordaren.Belterex.StrongIds;
 
@@ -104,7 +103,7 @@ public sealed class AdresseCourrier : Entity<PaysCheptelId, AdresseCourrier>,
         };
 
         // A null cessation date stays null through the nullable cast.
-        DateCessation = (DateTime?)poco.DateCessation;
+        DateCessation = (DateTime?)poco.TDFin;
         Departement = poco.Departement;
         AdresseSpecifique = poco.AdrSpec;
 

@@ -1,5 +1,4 @@
 using Lordaren.Belterex.StrongIds;
-using GallaTor.Core;
 using GallaTor.Domain.Entities;
 
 namespace Lordaren.Belterex.Entities;
