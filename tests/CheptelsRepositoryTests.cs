@@ -33,7 +33,7 @@ public class CheptelsRepositoryTests(BaseDeTest baseDeTest) : IClassFixture<Base
 
         var id = new PaysCheptelId("FR", "69000001");
         Assert.Equal(adresse, baseDeTest.Mapper.Map<AdresseCourrierResponse>(await baseDeTest.AdressesCourrier.GetByIdAsync(id, default)));
-        Assert.Equal(info, baseDeTest.Mapper.Map<InfoCheptelResponse>(await baseDeTest.InfosCheptel.GetByIdAsync(id, default)));
+        Assert.Equal(info with { MdpNet = null! }, baseDeTest.Mapper.Map<InfoCheptelResponse>(await baseDeTest.InfosCheptel.GetByIdAsync(id, default)));
         Assert.Equal(detenteur, baseDeTest.Mapper.Map<DetenteurResponse>(
             await baseDeTest.Detenteurs.GetByIdAsync(new PaysDetenteurId("FR", "D69000001"), default)));
     }

@@ -16,7 +16,7 @@ public class GetCheptelByIdQueryHandlerTests(BaseDeTest baseDeTest) : IClassFixt
         var trouve = await handler.Handle(new GetCheptelByIdQuery(new TiersCheptelId("FR", "67447999")), default);
         var inconnu = await handler.Handle(new GetCheptelByIdQuery(new TiersCheptelId("FR", "67000000")), default);
 
-        Assert.Equal(cheptel, trouve.Value);
+        Assert.Equal(cheptel with { InfoCheptel = cheptel.InfoCheptel with { MdpNet = null! } }, trouve.Value);
         Assert.Equal(HttpStatusCode.NotFound, inconnu.Error!.StatusCode);
         Assert.Equal($"{typeof(Entities.Cheptel).FullName}:NotFound", inconnu.Error.Code);
     }

@@ -14,7 +14,8 @@ public class MappingTests
 
         var cheptel = mapper.Map<Cheptel>(reponse with { AdresseCourrierBelterex = adresse })!;
 
-        Assert.Equal(reponse with { AdresseCourrierBelterex = adresse with { Nom = "DUPONT" } }, mapper.Map<CheptelResponse>(cheptel));
+        Assert.Equal(reponse with { AdresseCourrierBelterex = adresse with { Nom = "DUPONT" }, InfoCheptel = reponse.InfoCheptel with { MdpNet = null! } },
+            mapper.Map<CheptelResponse>(cheptel));
         Assert.Equal("Civil DUPONT", cheptel.AdresseCourrierBelterex!.NomComplet);
         ICheptelInfo info = cheptel.InfoCheptel!;
         Assert.Equal((reponse.InfoCheptel.GrBovins, reponse.InfoCheptel.GrOvins, reponse.InfoCheptel.Categorie),

@@ -17,7 +17,7 @@ public sealed class InfoCheptelProfile : MappingProfile<InfoCheptel, InfoCheptel
 	/// The response constructor takes these values positionally. With so many bool and date fields
 	/// in a row, a swapped pair still compiles but lands in the wrong property. Add or move any
 	/// field in the same place here and in the response type, and keep the country code and herd
-	/// number first.
+	/// number first. The internet password stays out of the response, so MdpNet is always null.
 	/// </summary>
 	protected override InfoCheptelResponse InternalMap(InfoCheptel src)
 		=> new(src.Id.CodePays, src.Id.NumeroCheptel, src.EstAdherantCcbv, src.EstAdherantFiliation, src.EstAdherantCia, src.EstAdherantGds,
@@ -30,7 +30,7 @@ public sealed class InfoCheptelProfile : MappingProfile<InfoCheptel, InfoCheptel
 			   src.CodeGuichet, src.NumeroCompte, src.DernierNumeroFolioEdite, src.DernierNumeroFolioSaisi, src.DateAnniversaireLivreBovins,
 			   src.DateDerniereEditionLivreBovins, src.EditerRecapitulatifFiscal, src.TypeRecapitulatifFiscal, src.DateAnniversaireListeBovins,
 			   src.DateDerniereEditionListeBovins, src.IndicatifMarquagePorcin, src.CoordoneesLambertX, src.CoordoneesLambertY, src.CoordoneesLambertReference,
-			   src.TypeExploitation, src.GroupementViande, src.MdpInternet, src.BovinPension, src.CodeINSEE, src.EstActifBovins, src.EstActifOvins,
+			   src.TypeExploitation, src.GroupementViande, null, src.BovinPension, src.CodeINSEE, src.EstActifBovins, src.EstActifOvins,
 			   src.EstActifCaprins, src.EstActifPorcins, src.EstActifVolailleLapin, src.EstActifPisciculture, src.EstActifApiculture, src.EstActifEquins,
 			   src.EstAdherantHcp, src.Categorie, src.DateSignatureEngagementDetenteur, src.EstHabiliteR2, src.TypeBoucleElectroniqueBovine,
 			   src.DateSignatureContratCpb, src.FabricantR2, src.FabricantN98, src.DateSignatureElectronique,
