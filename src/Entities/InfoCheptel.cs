@@ -114,7 +114,7 @@ public sealed class InfoCheptel : Entity<PaysCheptelId, InfoCheptel>, ICheptelIn
         string codePays = poco.CpCheptel;
         // The second key part comes from the Cheptel column, not from CodeINSEE, which is read
         // separately into CodeINSEE below.
-        string codeInsee = poco.Cheptel;
+        string numeroCheptel = poco.Cheptel;
         // Every (bool) cast on a dynamic value throws at run time if the column is null. All flag
         // columns read this way must therefore be non-null.
         EstAdherantCcbv = (bool)poco.AdhCCBV;
@@ -216,6 +216,6 @@ public sealed class InfoCheptel : Entity<PaysCheptelId, InfoCheptel>, ICheptelIn
         SiteFax = poco.Fax;
         // The returned id is built from the two values read at the start, after all properties are
         // set. A failure in any earlier read stops the id from being produced.
-        return new PaysCheptelId(codePays, codeInsee);
+        return new PaysCheptelId(codePays, numeroCheptel);
     }
 }
